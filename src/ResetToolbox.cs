@@ -22,15 +22,15 @@ namespace ResetToolbox
                 try
                 {
                     // File.Delete does nothing when a file is missing, so the five deletes can run
-                    // as soon as any one of the five files exists. An IOException on one delete
-                    // skips the rest of this folder, but the later folders are still processed.
+                    // as soon as any one of the five files exists. An IOException or a denied access on
+                    // one delete skips the rest of this folder, but the later folders are still processed.
                     File.Delete(@"C:\Program Files\SysaVan\SysaVan Online Toolbox\info.wxc");
                     File.Delete(@"C:\Program Files\SysaVan\SysaVan Online Toolbox\data.wxc");
                     File.Delete(@"C:\Program Files\SysaVan\SysaVan Online Toolbox\configuration.wxc");
                     File.Delete(@"C:\Program Files\SysaVan\SysaVan Online Toolbox\Changes.data.wxc");
                     File.Delete(@"C:\Program Files\SysaVan\SysaVan Online Toolbox\email.wxc");
                 }
-                catch (IOException iox)
+                catch (Exception iox) when (iox is IOException || iox is UnauthorizedAccessException)
                 {
                     // The message is printed and the run goes on. The exit code is the same
                     // whether or not any delete failed.
@@ -48,7 +48,7 @@ namespace ResetToolbox
                     File.Delete(@"C:\Program Files (x86)\JC Video\SysaVan Online Toolbox\Changes.data.wxc");
                     File.Delete(@"C:\Program Files (x86)\JC Video\SysaVan Online Toolbox\email.wxc");
                 }
-                catch (IOException iox)
+                catch (Exception iox) when (iox is IOException || iox is UnauthorizedAccessException)
                 {
                     Console.WriteLine(iox.Message);
                 }
@@ -64,7 +64,7 @@ namespace ResetToolbox
                     File.Delete(@"C:\SysaVan\SysaVan Online Toolbox\Changes.data.wxc");
                     File.Delete(@"C:\SysaVan\SysaVan Online Toolbox\email.wxc");
                 }
-                catch (IOException iox)
+                catch (Exception iox) when (iox is IOException || iox is UnauthorizedAccessException)
                 {
                     Console.WriteLine(iox.Message);
                 }
@@ -82,7 +82,7 @@ namespace ResetToolbox
                     File.Delete(@"E:\SysaVan\Custom Code\SysaVanOnlineToolbox\bin\Debug\Changes.data.wxc");
                     File.Delete(@"E:\SysaVan\Custom Code\SysaVanOnlineToolbox\bin\Debug\email.wxc");
                 }
-                catch (IOException iox)
+                catch (Exception iox) when (iox is IOException || iox is UnauthorizedAccessException)
                 {
                     Console.WriteLine(iox.Message);
                 }

@@ -63,6 +63,18 @@ namespace ResetToolbox.Tests
         }
 
         [Fact]
+        public void GoesOnWhenAccessToAFileIsDenied()
+        {
+            // Deleting a directory in place of a state file is refused as access denied.
+            Create(X64 + "info.wxc", Root + "info.wxc");
+            Directory.CreateDirectory(Path.Combine(folder, X64 + "data.wxc"));
+
+            Assert.Equal(0, RunProgram());
+
+            Assert.False(Exists(Root + "info.wxc"));
+        }
+
+        [Fact]
         public void LeavesTheDebugFolderWithoutItsConfiguration()
         {
             var others = StateFiles.Where(file => file != "configuration.wxc").Select(file => Debug + file).ToArray();
